@@ -1,4 +1,4 @@
-using R101_UHFDemo.Common;
+using Common;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -3,18 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using UHFReader;
 using Common;
-using log4net;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using System.ServiceProcess;
-using Message;
 using System.Net.NetworkInformation;
 using System.Threading;
-using R101_UHFDemo_new.UpdateProgram;
-using UhfMvc.Model;
 using System.Net.Sockets;
 using Newtonsoft.Json;
-using R101_UHFDemo_new.Message;
 
 
 namespace R101_UHFDemo

@@ -6,7 +6,6 @@ using UHFReader;
 using System.Text.RegularExpressions;
 using Common;
 using System.Threading;
-using Pivot;
 using System.IO;
 using System.Diagnostics;
 using System.Net.Sockets;

@@ -58,8 +58,6 @@ namespace R101_UHFDemo
         #endregion
 
         #region 自动输出
-        static Socket SocketWatch = null;
-        static Dictionary<string, Socket> ClientConnectionItems = new Dictionary<string, Socket>();
 
         private void StartAutoSocketService()
         {

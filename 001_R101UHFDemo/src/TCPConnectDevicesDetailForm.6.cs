@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using R101_UHFDemo.Utility;
 using Region = System.Drawing.Region;
 using Timer = System.Windows.Forms.Timer;
 

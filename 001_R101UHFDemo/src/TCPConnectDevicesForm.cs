@@ -1,5 +1,4 @@
 using Common;
-using R101_UHFDemo.Helper;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
