@@ -2393,6 +2393,9 @@ namespace R101_UHFDemo
             this.groupBox24.ResumeLayout(false);
             this.groupBox24.PerformLayout();
             this.ResumeLayout(false);
+            // Under Mono a window whose handle is first made while it shows answers InvokeRequired with false
+            // during Load, so the reader replies to the requests sent in Load would run on the driver's thread.
+            this.CreateHandle();
 
         }
 

@@ -978,14 +978,13 @@ namespace R101_UHFDemo
                             return;
                         }
                         NLogHelper.Instance().Info("*********TCPConnectDevicesForm.openNetPort******" + item);
-                        // The port of the first row is used for every IP, including rows added
-                        // with a different port.
-                        result = UHFReader.r101l_api.openNetPort(item, listDeviceModel[0].PORT, canIDList.ToArray(), 0);
+                        // Each IP is opened on the port of its own rows.
+                        result = UHFReader.r101l_api.openNetPort(item, listDeviceModel.First(m => m.IP == item).PORT, canIDList.ToArray(), 0);
                         n++;
                         // Progress counts the IPs processed so far, not a percentage. ProgressForm
                         // receives the maximum.
                         worker.ReportProgress(n);//报告完成百分比
-                        NLogHelper.Instance().Info(string.Format("TCPConnectDevicesForm.Net_Connect：IP{0} 端口{1} 设备ID{2} 结果{3}", item, listDeviceModel[0].PORT, string.Join(",", canIDList), result));
+                        NLogHelper.Instance().Info(string.Format("TCPConnectDevicesForm.Net_Connect：IP{0} 端口{1} 设备ID{2} 结果{3}", item, listDeviceModel.First(m => m.IP == item).PORT, string.Join(",", canIDList), result));
 
                         if (result == -1)
                         {
@@ -1067,13 +1066,13 @@ namespace R101_UHFDemo
                         {
                             // In gateway mode the number of CAN IDs is passed. In TCP mode it is
                             // 0, because the only ID in the list is the placeholder 0.
-                            result = UHFReader.r101l_api.openNetPort(item, listDeviceModel[0].PORT, canIDList.ToArray(), canIDList.Count);
+                            result = UHFReader.r101l_api.openNetPort(item, listDeviceModel.First(m => m.IP == item).PORT, canIDList.ToArray(), canIDList.Count);
                         }
                         else
                         {
-                            result = UHFReader.r101l_api.openNetPort(item, listDeviceModel[0].PORT, canIDList.ToArray(), 0);
+                            result = UHFReader.r101l_api.openNetPort(item, listDeviceModel.First(m => m.IP == item).PORT, canIDList.ToArray(), 0);
                         }
-                        NLogHelper.Instance().Info(string.Format("TCPConnectDevicesForm.Net_Connect：IP{0} 端口{1} 设备ID{2} 结果{3}", item, listDeviceModel[0].PORT, string.Join(",", canIDList), result));
+                        NLogHelper.Instance().Info(string.Format("TCPConnectDevicesForm.Net_Connect：IP{0} 端口{1} 设备ID{2} 结果{3}", item, listDeviceModel.First(m => m.IP == item).PORT, string.Join(",", canIDList), result));
 
                         // A result of -1 marks every row of this IP as failed. Any other value is
                         // the network FD, shared by all rows of that IP.

@@ -355,7 +355,7 @@ namespace R101_UHFDemo
             string ip = "";
             try
             {
-                if (rdbTCP_IP.Checked)
+                if (rdbTCP_IP.Checked || rdbCAN.Checked)
                 {
                     ComMode = 1;
                     ip = this.cmbReaderIP.Text.Trim();
@@ -633,8 +633,8 @@ namespace R101_UHFDemo
             this.comboBoxBaudRate_connect.SelectedIndex = 4;
         }
         /// <summary>
-        /// This option shares the TCP/IP settings, but ConnectReader opens a network port only when
-        /// rdbTCP_IP is checked; otherwise it goes down the serial path.
+        /// This option shares the TCP/IP settings: ConnectReader opens a network port for it as for
+        /// rdbTCP_IP.
         /// </summary>
         private void rdbCAN_CheckedChanged(object sender, EventArgs e)
         {
