@@ -13,14 +13,11 @@ namespace R101_UHFDemo
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            if (args.Length > 0 && args[0] == "multi")
-            {
-                Application.Run(new TCPConnectDevicesForm());
-            }
-            else
-            {
-                Application.Run(new TCPConnectSingleDeviceForm());
-            }
+            Form form = args.Length > 0 && args[0] == "multi" ? (Form)new TCPConnectDevicesForm() : new TCPConnectSingleDeviceForm();
+            // Under Mono a window whose handle is first made while it shows answers InvokeRequired
+            // with false during Load, so what Load hands to Invoke would run on another thread.
+            IntPtr handle = form.Handle;
+            Application.Run(form);
         }
     }
 }

@@ -608,7 +608,7 @@ namespace R101_UHFDemo
                                 // SendAsync is started on the UI thread inside Invoke, so
                                 // PingCompleted is raised on the UI thread and can update the
                                 // combo box. There are 255 pings with a 1000 ms timeout each.
-                                objPingSender.SendAsync(ip, 1000, null);
+                                objPingSender.SendAsync(IPAddress.Parse(ip), 1000, null);
                             }
                         }
                         catch (Exception ex)
