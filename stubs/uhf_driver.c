@@ -74,24 +74,10 @@ static void *reading_thread(void *arg)
         if (n <= 0)
             break;
         have += n;
-        for (;;) {
-            int start = 0;
-            while (start < have && buf[start] != FRAME_MAGIC)
-                start++;
-            memmove(buf, buf + start, have - start);
-            have -= start;
-            if (have < FRAME_HEAD)
-                break;
-            int len = buf[5] | (buf[6] << 8);
-            if (len > FRAME_MAX_DATA) { /* not a frame: skip the magic byte */
-                memmove(buf, buf + 1, --have);
-                continue;
-            }
-            if (have < FRAME_HEAD + len)
-                break;
+        int len;
+        while ((len = next_frame(buf, &have)) >= 0) {
             deliver(l, buf, len);
-            memmove(buf, buf + FRAME_HEAD + len, have - FRAME_HEAD - len);
-            have -= FRAME_HEAD + len;
+            drop_frame(buf, &have, len);
         }
     }
     pthread_mutex_lock(&lock);
@@ -152,13 +138,7 @@ static void close_link(int fd)
 static int send_frame(int fd, int cmd, int address, const void *data, int len)
 {
     uint8_t frame[FRAME_HEAD + sizeof(tag_request)];
-    frame[0] = FRAME_MAGIC;
-    frame[1] = (uint8_t)cmd;
-    frame[2] = address & 0xFF;
-    frame[3] = (address >> 8) & 0xFF;
-    frame[4] = 0;
-    frame[5] = len & 0xFF;
-    frame[6] = (len >> 8) & 0xFF;
+    frame_head(frame, cmd, address, 0, len);
     if (len > 0)
         memcpy(frame + FRAME_HEAD, data, len);
     int result = 1;

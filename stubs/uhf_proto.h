@@ -11,6 +11,7 @@
 #define UHF_PROTO_H
 
 #include <stdint.h>
+#include <string.h>
 
 #define FRAME_MAGIC 0x5A
 #define FRAME_HEAD 7
@@ -86,5 +87,43 @@ typedef struct {
     int32_t bank, offset, len, flag;
     uint8_t data[256];
 } tag_request;
+
+/* Writes a frame's head; the data follows it. */
+static inline void frame_head(uint8_t *frame, int cmd, int address, int err, int len)
+{
+    frame[0] = FRAME_MAGIC;
+    frame[1] = (uint8_t)cmd;
+    frame[2] = address & 0xFF;
+    frame[3] = (address >> 8) & 0xFF;
+    frame[4] = (uint8_t)err;
+    frame[5] = len & 0xFF;
+    frame[6] = (len >> 8) & 0xFF;
+}
+
+/* Drops what comes before the next frame in buf; returns the data length of that frame once all of it
+ * is there, else -1. */
+static inline int next_frame(uint8_t *buf, int *have)
+{
+    for (;;) {
+        int start = 0;
+        while (start < *have && buf[start] != FRAME_MAGIC)
+            start++;
+        memmove(buf, buf + start, *have - start);
+        *have -= start;
+        if (*have < FRAME_HEAD)
+            return -1;
+        int len = buf[5] | (buf[6] << 8);
+        if (len <= FRAME_MAX_DATA)
+            return *have < FRAME_HEAD + len ? -1 : len;
+        memmove(buf, buf + 1, --*have); /* not a frame: skip the magic byte */
+    }
+}
+
+/* Drops the frame at the start of buf. */
+static inline void drop_frame(uint8_t *buf, int *have, int len)
+{
+    memmove(buf, buf + FRAME_HEAD + len, *have - FRAME_HEAD - len);
+    *have -= FRAME_HEAD + len;
+}
 
 #endif

@@ -108,13 +108,7 @@ static struct state *state_of(int addr)
 static void send_reply(struct conn *c, int cmd, int addr, int err, const void *data, int len)
 {
     uint8_t frame[FRAME_HEAD + FRAME_MAX_DATA];
-    frame[0] = FRAME_MAGIC;
-    frame[1] = (uint8_t)cmd;
-    frame[2] = addr & 0xFF;
-    frame[3] = (addr >> 8) & 0xFF;
-    frame[4] = (uint8_t)err;
-    frame[5] = len & 0xFF;
-    frame[6] = (len >> 8) & 0xFF;
+    frame_head(frame, cmd, addr, err, len);
     if (len > 0)
         memcpy(frame + FRAME_HEAD, data, len);
     pthread_mutex_lock(&c->wlock);
@@ -457,28 +451,14 @@ static void *conn_thread(void *arg)
         if (n <= 0)
             break;
         have += n;
-        for (;;) {
-            int start = 0;
-            while (start < have && buf[start] != FRAME_MAGIC)
-                start++;
-            memmove(buf, buf + start, have - start);
-            have -= start;
-            if (have < FRAME_HEAD)
-                break;
-            int len = buf[5] | (buf[6] << 8);
-            if (len > FRAME_MAX_DATA) {
-                memmove(buf, buf + 1, --have);
-                continue;
-            }
-            if (have < FRAME_HEAD + len)
-                break;
+        int len;
+        while ((len = next_frame(buf, &have)) >= 0) {
             uint8_t data[FRAME_MAX_DATA] = { 0 };
             memcpy(data, buf + FRAME_HEAD, len);
             pthread_mutex_lock(&g_lock);
             handle(c, buf[1], buf[2] | (buf[3] << 8), data, len);
             pthread_mutex_unlock(&g_lock);
-            memmove(buf, buf + FRAME_HEAD + len, have - FRAME_HEAD - len);
-            have -= FRAME_HEAD + len;
+            drop_frame(buf, &have, len);
         }
     }
     stop_inventory(c);

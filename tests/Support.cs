@@ -141,7 +141,7 @@ namespace R101_UHFDemo.Tests
                     {
                         if (since.ElapsedMilliseconds > 10000)
                         {
-                            scenario = f => Assert.True(false, "the window did not get ready; shown: " + string.Join(" | ", Messages));
+                            scenario = f => Assert.Fail("the window did not get ready; shown: " + string.Join(" | ", Messages));
                         }
                         if (since.ElapsedMilliseconds > 10000 || scenarioReady(form))
                         {
