@@ -108,6 +108,10 @@ namespace R101_UHFDemo.Tests
                 Assert.Equal(2, Next().Err);
                 r101l_api.readTagData(fd, 0, null, new byte[4], 3, 62, 4, 0);
                 Assert.Equal(8, Next().Err);
+                r101l_api.lockTag(fd, 0, null, new byte[] { 1, 2, 3, 4 }, 13, 0);
+                Assert.Equal(9, Next().Err);
+                r101l_api.killTag(fd, 0, null, new byte[4], 0);
+                Assert.Equal(10, Next().Err);
                 r101l_api.closeNetPort(fd);
                 Assert.NotEqual(0, r101l_api.getReaderVersion(fd, 0));
             }
