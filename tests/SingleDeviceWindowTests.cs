@@ -96,7 +96,7 @@ namespace R101_UHFDemo.Tests
                 Ui.SetText(single, "cmbReaderIP", "127.0.0.1");
                 Ui.SetText(single, "txtReaderPort", reader.Port.ToString());
                 int fd = -1;
-                Ui.WhenShown<TCPConnectDevicesDetailForm>(detail => fd = detail.currentDeviceModel.FD);
+                Ui.WhenShown<TCPConnectDevicesDetailForm>(detail => fd = detail.currentDeviceModel.FD, Single.Ready);
                 Ui.Click(single, "btnConnectReader");
                 Ui.ScenarioDone();
                 Assert.Equal(0, r101l_api.getReaderVersion(fd, 0));
