@@ -36,7 +36,7 @@ struct tag {
     int epc_len;
     uint8_t tid[12];
     uint8_t user[64];
-    int locked[4];
+    int locked[4]; /* a bank: 0 open, 1 locked (the access password opens it), 2 open and 3 locked for good */
     int killed;
 };
 
@@ -194,7 +194,8 @@ static int check_memory(const tag_request *r, int *index, uint8_t **mem, int wri
     *mem = bank_of(*index, r->bank, &size);
     if (r->offset + r->len > size || (!writing && r->bank == 1 && r->offset + r->len > tags[*index].epc_len))
         return ERR_NO_MEMORY;
-    if (tags[*index].locked[r->bank] && (writing || r->bank == 0) && !access_ok(*index, r))
+    if ((tags[*index].locked[r->bank] & 1) && (writing || r->bank == 0)
+        && (tags[*index].locked[r->bank] == 3 || !access_ok(*index, r)))
         return ERR_PROTECTED;
     return 0;
 }
@@ -414,10 +415,12 @@ static void handle(struct conn *c, int cmd, int addr, const uint8_t *data, int l
     case LOCK_TAG_CMD:
         if ((index = find_tag(&r)) < 0)
             err = ERR_NO_TAG;
-        else if (r.flag < 0 || r.flag % 10 > 3 || r.flag / 10 > 1)
+        else if (r.flag < 0 || r.flag % 10 > 3 || r.flag / 10 > 3)
             err = ERR_PARAMETER;
         else if (!access_ok(index, &r))
             err = ERR_PASSWORD;
+        else if (tags[index].locked[r.flag % 10] >= 2)
+            err = ERR_PROTECTED;
         else
             tags[index].locked[r.flag % 10] = r.flag / 10;
         break;

@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using UHFReader;
 using Xunit;
@@ -30,12 +33,23 @@ namespace R101_UHFDemo.Tests
             {
                 Single.Detail(reader, detail =>
                 {
-                    Ui.SetText(detail, "textBox44", Reader.FreePort().ToString());
+                    int port = Reader.FreePort();
+                    Ui.SetText(detail, "textBox44", port.ToString());
                     AutomaticPage(detail, "radioButton_OutInterface_TCP_IP");
                     Ui.Click(detail, "btnAutoStart");
                     var list = Ui.Get<ListView>(detail, "listViewAutoOutput");
                     Assert.True(Ui.Pump(() => list.Items.Count == 3 && list.Items[0].SubItems[4].Text != "1", 10000), string.Join(" | ", Ui.Messages));
                     Assert.Equal("E2003412013C0100AABB0001", list.Items[0].SubItems[1].Text);
+
+                    // Another reader sends two frames that share one '#', then closes its link: both
+                    // tags are listed, and the window closes its end of the link too.
+                    using (var other = new TcpClient("127.0.0.1", port))
+                    {
+                        other.Client.Send(Encoding.ASCII.GetBytes("#1,1,0,-50,2,AAAA#1,1,0,-50,2,BBBB#"));
+                        other.Client.Shutdown(SocketShutdown.Send);
+                        Assert.True(Ui.Pump(() => list.Items.Cast<ListViewItem>().Count(i => i.SubItems[1].Text == "AAAA" || i.SubItems[1].Text == "BBBB") == 2));
+                        Assert.True(Ui.Pump(() => other.Client.Poll(0, SelectMode.SelectRead) && other.Client.Available == 0));
+                    }
 
                     Ui.Click(detail, "btnStopAuto");
                     Assert.False(Ui.Get<bool>(detail, "isTurnOnAuto"));

@@ -302,6 +302,15 @@ namespace R101_UHFDemo.Tests
                     Ui.Expect("写标签失败");
                     ReadOrWrite(detail, "radioButton8", "0", "2", "12345678", "ABCD");
                     Ui.Expect("写标签成功");
+
+                    // Never writeable: not even the access password opens the bank again.
+                    Ui.Check(detail, "rdbEpc_protect");
+                    Ui.Check(detail, "rdbNever_writeable");
+                    Ui.Click(detail, "btnSetProtect");
+                    Assert.True(Ui.Pump(() => Ui.Messages.Count(m => m == "设置标签写保护成功") == 2));
+                    Ui.Messages.Clear();
+                    ReadOrWrite(detail, "radioButton6", "0", "2", "12345678", "1234");
+                    Ui.Expect("写标签失败");
                 });
             }
         }
@@ -349,6 +358,11 @@ namespace R101_UHFDemo.Tests
                     Ui.SetText(detail, "txtFrequency", "800000");
                     Ui.Click(detail, "btnFrequency");
                     Ui.Expect("定频频率请输入【865000,928000】范围内的数");
+                    // A whole number of bytes with too few hex digits is padded, not read past.
+                    Ui.SetText(detail, "textBox13", "0");
+                    Ui.SetText(detail, "textBox14", "16");
+                    Ui.SetText(detail, "textBox15", "A");
+                    Ui.Click(detail, "button9");
 
                     Single.Inventory(detail, 3);
                     ReadOrWrite(detail, "radioButton8", "1", "2", "00000000");

@@ -237,12 +237,12 @@ namespace R101_UHFDemo
                     {
                         if (err_code == 0)
                         {
-                            // The number of bytes copied comes from the length textbox, not from
+                            // The number of bytes copied comes from the length textbox, capped at
                             // the callback's length argument. It must be a valid int between 0 and
                             // 256, or int.Parse or Marshal.Copy will throw, and the exception is
                             // logged by the outer catch. For example, a value of 4 copies 4 bytes
                             // and keeps the first 8 hex characters.
-                            int length2 = int.Parse(this.txtLengthTagData.Text.Trim());
+                            int length2 = Math.Min(int.Parse(this.txtLengthTagData.Text.Trim()), length);
                             byte[] data = new byte[256];
                             Marshal.Copy(data_IntPtr, data, 0, length2);
                             string str = BccParityUtil.ToHexString2Format(data, "");
@@ -1060,7 +1060,7 @@ namespace R101_UHFDemo
                 return;
             }
             // The scan buttons stay disabled until the stop-inventory callback re-enables them. If
-            // the start call fails, only the filter button is re-enabled here.
+            // the start call fails, they are re-enabled here.
             this.btnList_Tag_ID.Enabled = false;
             this.btnInventory.Enabled = false;
             this.btnInventoryContinue.Enabled = false;
@@ -1069,6 +1069,8 @@ namespace R101_UHFDemo
             if (res != OK)
             {
                 this.btnList_Tag_ID.Enabled = true;
+                this.btnInventory.Enabled = true;
+                this.btnInventoryContinue.Enabled = true;
                 this.showMessageBox("筛选标签失败");
             }
         }

@@ -149,13 +149,13 @@ namespace R101_UHFDemo
             int addr = int.Parse(txtAddress_TagData.Text.Trim());
             int len = int.Parse(txtLengthTagData.Text.Trim());
 
-            // The target tag is taken from listEPC at comboBox_SelectTag's index. Its EPC length
-            // and id are passed together to the reader call.
-            byte[] id = listEPC[comboBox_SelectTag.SelectedIndex].id;
+            // The target tag is taken from listEPC at comboBox3's index, the picker checked above.
+            // Its EPC length and id are passed together to the reader call.
+            byte[] id = listEPC[comboBox3.SelectedIndex].id;
             // The result list is cleared before the request, so stale entries are gone even if the
             // call fails.
             listBox1.Items.Clear();
-            if (r101l_api.readTagData(currentDeviceModel.FD, listEPC[comboBox_SelectTag.SelectedIndex].len, id, AccessPassWord,
+            if (r101l_api.readTagData(currentDeviceModel.FD, listEPC[comboBox3.SelectedIndex].len, id, AccessPassWord,
                                 MemBank, addr, len, currentDeviceModel.ID) != OK)
             {
                 showMessageBox("读取标签 接口调用失败");
@@ -309,8 +309,8 @@ namespace R101_UHFDemo
                 showMessageBox("【被写数据】格式输入错误", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (r101l_api.writeTagData(currentDeviceModel.FD, listEPC[comboBox_SelectTag.SelectedIndex].len, 
-                                       listEPC[comboBox_SelectTag.SelectedIndex].id, AccessPassWord,
+            if (r101l_api.writeTagData(currentDeviceModel.FD, listEPC[comboBox3.SelectedIndex].len, 
+                                       listEPC[comboBox3.SelectedIndex].id, AccessPassWord,
                                 MemBank, addr,len, data, currentDeviceModel.ID) != OK)
             {
                 showMessageBox("写标签接口调用失败");
@@ -360,9 +360,9 @@ namespace R101_UHFDemo
             AccessPassWord = BccParityUtil.strToHexByte(tem);
 
             // The lock code combines the bank and the state. Banks 0 to 3 are used for "writeable
-            // in any state", and the same bank plus 10 is used for "writeable in secured state".
-            // For example, User in secured state gives 13. Any other state choice, or no bank
-            // selection, leaves the code at 0.
+            // in any state", the same bank plus 10 for "writeable in secured state", plus 20 for
+            // "permanently writeable" and plus 30 for "never writeable". For example, User in
+            // secured state gives 13. No bank selection leaves the code at 0.
             int LockMemBank = 0;
             if (rdbPassword_protect.Checked == true)
             {
@@ -373,6 +373,14 @@ namespace R101_UHFDemo
                 else if (rdbWriteable_securedState.Checked == true)
                 {
                     LockMemBank = 10;
+                }
+                else if (rdbPermanently_writeable.Checked == true)
+                {
+                    LockMemBank = 20;
+                }
+                else if (rdbNever_writeable.Checked == true)
+                {
+                    LockMemBank = 30;
                 }
             }
             else if (rdbEpc_protect.Checked == true)
@@ -385,6 +393,14 @@ namespace R101_UHFDemo
                 {
                     LockMemBank = 11;
                 }
+                else if (rdbPermanently_writeable.Checked == true)
+                {
+                    LockMemBank = 21;
+                }
+                else if (rdbNever_writeable.Checked == true)
+                {
+                    LockMemBank = 31;
+                }
             }
             else if (rdbTID_protect.Checked == true)
             {
@@ -395,6 +411,14 @@ namespace R101_UHFDemo
                 else if (rdbWriteable_securedState.Checked == true)
                 {
                     LockMemBank = 12;
+                }
+                else if (rdbPermanently_writeable.Checked == true)
+                {
+                    LockMemBank = 22;
+                }
+                else if (rdbNever_writeable.Checked == true)
+                {
+                    LockMemBank = 32;
                 }
             }
             else if (rdbUser_protect.Checked == true)
@@ -407,11 +431,18 @@ namespace R101_UHFDemo
                 {
                     LockMemBank = 13;
                 }
+                else if (rdbPermanently_writeable.Checked == true)
+                {
+                    LockMemBank = 23;
+                }
+                else if (rdbNever_writeable.Checked == true)
+                {
+                    LockMemBank = 33;
+                }
             }
-            // The tag is taken from comboBox_SelectTag's index, not from
-            // comboBox_selectTag_protect, which is checked above.
-            if (r101l_api.lockTag(currentDeviceModel.FD, listEPC[comboBox_SelectTag.SelectedIndex].len, 
-                                 listEPC[comboBox_SelectTag.SelectedIndex].id, AccessPassWord, 
+            // The tag is taken from comboBox_selectTag_protect's index, which is checked above.
+            if (r101l_api.lockTag(currentDeviceModel.FD, listEPC[comboBox_selectTag_protect.SelectedIndex].len, 
+                                 listEPC[comboBox_selectTag_protect.SelectedIndex].id, AccessPassWord, 
                                  LockMemBank, currentDeviceModel.ID) != OK)
             {
                 showMessageBox("设置标签写保护 接口调用失败!");
@@ -497,9 +528,9 @@ namespace R101_UHFDemo
             tagReaderAutoParam tagReaderAutoParam;
             tagReaderAutoParam = new tagReaderAutoParam();
 
-            // Convert.ToInt16 throws for a port above 32767. Valid ports are split into two bytes
-            // further down.
-            net_port = Convert.ToInt16(txtIpinfo_port.Text);
+            // Convert.ToUInt16 takes the ports 0 to 65535. They are split into two bytes further
+            // down.
+            net_port = Convert.ToUInt16(txtIpinfo_port.Text);
 
             // Each address field must hold four dot-separated decimal parts from 0 to 255. Fewer
             // parts give an index error, and values above 255 overflow Convert.ToByte.

@@ -48,14 +48,15 @@ namespace R101_UHFDemo
                 }
             }
             len = Convert.ToByte(textBox14.Text);
-            // Converts two hex characters per byte. When len is a multiple of 8 no padding
-            // happens, so a string shorter than 2*j characters makes str[i*2+1] throw.
+            // Converts two hex characters per byte. When len is a multiple of 8 a shorter string
+            // is padded here with '0' to 2*j characters.
+            str = str.PadRight(j * 2, '0');
             for (i = 0; i < j; i++)
                 r[i] = (byte)Convert.ToInt16(str[i * 2].ToString() + str[i * 2 + 1].ToString(), 16);
             // If the word pointer plus the length passes 96, the length is cut back to the bits
-            // left before 8. For example, ptr 2 and len 100 give len 6.
+            // left before 96. For example, ptr 2 and len 100 give len 94.
             if ((PtrWordPtr + len) > 96)
-                len = 8 - PtrWordPtr;
+                len = 96 - PtrWordPtr;
             // The device call is retried up to three times and stops at the first OK result.
             for (i = 0; i < 3; i++)
             {
@@ -98,10 +99,9 @@ namespace R101_UHFDemo
             string str1 = "";
             for (i = 0; i < invLength1; i++)
             {
-                // "X" has no zero padding, so a byte below 0x10 shows as one digit. For example,
-                // 0x05 shows as "5", and the joined hex no longer maps back two characters per
-                // byte.
-                string str = data[i].ToString("X");
+                // "X2" pads to two digits, so 0x05 shows as "05" and the joined hex maps back
+                // two characters per byte.
+                string str = data[i].ToString("X2");
                 str1 = str1 + str;
             }
             textBox15.Text = str1;
@@ -845,6 +845,8 @@ namespace R101_UHFDemo
                 //连续寻卡
                 if (r101l_api.inventoryStart(this.currentDeviceModel.FD, this.currentDeviceModel.ID) != 0)
                 {
+                    btnList_Tag_ID.Enabled = true;
+                    btnInventory.Enabled = true;
                     btnInventoryContinue.Enabled = true;
                     this.showMessageBox("连续寻卡失败");
                 }
@@ -1053,8 +1055,8 @@ namespace R101_UHFDemo
             {
                 NLogHelper.Instance().Info("addAutoNewTag:" + responseStr + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 // Consumes responseStr frame by frame until no '#' remains or no complete frame is
-                // left. Each pass cuts the text up to and including the closing '#' off the front,
-                // so every iteration shrinks the string.
+                // left. Each pass cuts the text up to the closing '#' off the front and keeps that
+                // '#', which may open the next frame, so every iteration shrinks the string.
                 while (true)
                 {
                     //数据格式示例：#15CF00800730212003755FAC17045281003600000000000004BEA#15CF00800230212008150E95B808200501068000000000000000F8
@@ -1120,7 +1122,7 @@ namespace R101_UHFDemo
                     //截取除开index以前的所有字符
                     if (nextIndex != -1)
                     {
-                        responseStr = responseStr.Substring(nextIndex + 1);
+                        responseStr = responseStr.Substring(nextIndex);
                     }
                     //只有0，###这种数据才会出现该情况，既数据长度虽然足够 但是没我们需要的数据
                     if (string.IsNullOrEmpty(str))

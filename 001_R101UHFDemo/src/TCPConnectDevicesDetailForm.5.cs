@@ -216,14 +216,18 @@ namespace R101_UHFDemo
                 if (ClientConnectionItems != null)
                 {
                     // Closing each client socket makes its blocked Receive throw, so its thread
-                    // removes the entry and ends.
-                    foreach (Socket item in ClientConnectionItems.Values)
+                    // removes the entry and ends; the lock holds those removals back until the
+                    // map has been walked and cleared.
+                    lock (ClientConnectionItems)
                     {
-                        item.Close();
-                        item.Dispose();
+                        foreach (Socket item in ClientConnectionItems.Values)
+                        {
+                            item.Close();
+                            item.Dispose();
+                        }
+                        ClientConnectionItems .Clear ();
                     }
                 }
-                ClientConnectionItems .Clear ();
             }
             catch (Exception ee)
             {
@@ -283,9 +287,11 @@ namespace R101_UHFDemo
                 }
 
                 string remoteEndPoint = socketSend.RemoteEndPoint.ToString();
-                // Dictionary.Add throws on a key that already exists; this call is outside the
-                // try, so that exception is not caught here.
-                ClientConnectionItems.Add(remoteEndPoint, socketSend); //将与客户端连接 的 线程 对象添加到集合中；
+                // A client that connects again from the same endpoint replaces the old entry.
+                lock (ClientConnectionItems)
+                {
+                    ClientConnectionItems[remoteEndPoint] = socketSend; //将与客户端连接 的 线程 对象添加到集合中；
+                }
 
                 Thread thr = new Thread(new ParameterizedThreadStart(recieveDataFromClient));
                 thr.IsBackground = true;
@@ -305,9 +311,13 @@ namespace R101_UHFDemo
                 byte[] buffer = new byte[1024 * 1024];
                 try
                 {
-                    // Receive returns 0 when the peer closes the connection; that gives an empty
-                    // string, and the loop goes on without throwing.
+                    // Receive returns 0 when the peer closes the connection; that ends the loop
+                    // as an error does, and the socket is closed below.
                     int len = socketSend.Receive(buffer);
+                    if (len == 0)
+                    {
+                        throw new SocketException((int)SocketError.ConnectionReset);
+                    }
 
                     // Tag data is read as ASCII text; each call hands over whatever bytes have
                     // arrived so far, so one message may be split or several joined.
@@ -342,7 +352,10 @@ namespace R101_UHFDemo
                         {
                             // The entry is removed before the socket is closed so the map never
                             // holds a closed socket for this endpoint.
-                            ClientConnectionItems.Remove(remoteEndPoint);
+                            lock (ClientConnectionItems)
+                            {
+                                ClientConnectionItems.Remove(remoteEndPoint);
+                            }
                             socketSend.Close();
                             socketSend.Dispose();
                             socketSend = null;

@@ -442,11 +442,11 @@ namespace R101_UHFDemo
             string newProductID = "";
             if(ComMode==0)
             {
-                newProductID = "【" + LanguageHelper.GetCurrentLanguage("当前设备ID：") + currentDeviceModel.ID + "】";
+                newProductID = "【" + LanguageHelper.GetCurrentLanguage("当前设备ID：") + currentDeviceModel?.ID + "】";
             }
             else
             {
-                newProductID = "【" + LanguageHelper.GetCurrentLanguage("当前网络ID：") + currentDeviceModel.FD + "】";
+                newProductID = "【" + LanguageHelper.GetCurrentLanguage("当前网络ID：") + currentDeviceModel?.FD + "】";
             }
             this.Text = "R101_UHF V" + verion + " " + LanguageHelper.GetCurrentLanguage("设备连接") + "  "+ newProductID;
 
@@ -456,8 +456,8 @@ namespace R101_UHFDemo
             // recorded layout.
             this.Height += 10;
 
-            // The title above already reads currentDeviceModel, so a null model throws there
-            // before this check is reached.
+            // The title above reads currentDeviceModel only through ?., so a null model reaches
+            // this check.
             if (currentDeviceModel == null)
             {
                 showMessageBox("当前设备为空");
@@ -565,10 +565,9 @@ namespace R101_UHFDemo
         public static IntPtr StructToIntPtr<T>(T info)
         {
             IntPtr ip = Marshal.AllocHGlobal(Marshal.SizeOf(info));
-            // Passing true for fDeleteOld releases what the destination is taken to already hold.
-            // The memory has just come from AllocHGlobal and holds no valid struct, so this
-            // argument is only harmless for structs without reference-type fields.
-            Marshal.StructureToPtr(info, ip, true);
+            // fDeleteOld is false: the memory has just come from AllocHGlobal and holds no valid
+            // struct to release.
+            Marshal.StructureToPtr(info, ip, false);
             return ip;
         }
 

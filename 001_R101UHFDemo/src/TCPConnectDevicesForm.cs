@@ -278,7 +278,7 @@ namespace R101_UHFDemo
         public static IntPtr StructToIntPtr<T>(T info)
         {
             IntPtr intptr = Marshal.AllocHGlobal(Marshal.SizeOf(info));
-            Marshal.StructureToPtr(info, intptr, true);
+            Marshal.StructureToPtr(info, intptr, false);
             return intptr;
         }
 
@@ -305,10 +305,7 @@ namespace R101_UHFDemo
                 // Detail windows are sent every callback before the closing check below. They keep
                 // getting data while this form is closing, up to the point where disConnectReader
                 // clears SendCallBack.
-                if (SendCallBack != null)
-                {
-                    SendCallBack.Invoke(fd, canId, cmd, err_code, length, data_IntPtr);
-                }
+                SendCallBack?.Invoke(fd, canId, cmd, err_code, length, data_IntPtr);
 
                 if (formClosing)
                 {//如果正在关闭窗体，不要再接收回调信息
@@ -348,7 +345,7 @@ namespace R101_UHFDemo
                             return;
                         }
                         UHFReader.tagReaderBasicParam btReadBasicParam = IntPtrToStruct<UHFReader.tagReaderBasicParam>(data_IntPtr);
-                        if (currentDeviceModel != null)
+                        if (currentDeviceModel != null && currentDeviceModel.FD == fd && (!rdbTCP_IP_ToCan.Checked || currentDeviceModel.ID == canId))
                         {
                             currentDeviceModel.Status = LanguageHelper.GetCurrentLanguage("已连接 通信成功");
                             tabControl1.SelectedIndex = 1;
@@ -448,6 +445,7 @@ namespace R101_UHFDemo
             }
             catch (Exception e)
             {
+                NLogHelper.Instance().Error("TCPConnectDevicesForm.RealCallbackFun:" + e.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             }
         }
 
@@ -635,8 +633,9 @@ namespace R101_UHFDemo
         /// <param name="e"></param>
         private void Ping_PingCompleted(object sender, PingCompletedEventArgs e)
         {
+            ((Ping)sender).Dispose();
             //判断是否Ping成功，success表示Ping成功
-            if (e.Reply.Status == IPStatus.Success)
+            if (e.Reply != null && e.Reply.Status == IPStatus.Success)
             {
                 string ip = e.Reply.Address.ToString();
                 ipList.Add(ip);

@@ -142,6 +142,7 @@ namespace R101_UHFDemo
         #endregion
         private List<int> listTest = new List<int>();
         int currentFD = -1;
+        int currentComMode = 0; // the ComMode of the link held in currentFD
         public TCPConnectSingleDeviceForm()
         {
             InitializeComponent();
@@ -241,7 +242,7 @@ namespace R101_UHFDemo
             // The caller owns the unmanaged memory returned here and must free it with
             // Marshal.FreeHGlobal.
             IntPtr info_IntPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(info));
-            System.Runtime.InteropServices.Marshal.StructureToPtr(info, info_IntPtr, true);
+            System.Runtime.InteropServices.Marshal.StructureToPtr(info, info_IntPtr, false);
             return info_IntPtr;
         }
         /// <summary>
@@ -285,10 +286,8 @@ namespace R101_UHFDemo
                     autoResetEvent_Connect.Set();
                 }
             }
-            if (SendCallBack != null)
-            {
-                SendCallBack(fd, canId, cmd, err_code, length, data_IntPtr);
-            }
+            // ?. reads the event once, so a handler removed meanwhile cannot leave it null here.
+            SendCallBack?.Invoke(fd, canId, cmd, err_code, length, data_IntPtr);
             // The flag is tested only after SendCallBack has run, so while the form is closing
             // callbacks are still forwarded to subscribers; this test ends the method early and
             // nothing follows it.
@@ -305,8 +304,8 @@ namespace R101_UHFDemo
             {
                 Common.NLogHelper.Instance().Info("disConnectReader");
                 // Any earlier link is closed and the library is set up again before every connect
-                // attempt. disConnectReader picks the close call from ComMode, which still holds
-                // the last mode chosen with the radio buttons.
+                // attempt. disConnectReader picks the close call from the mode that link was
+                // opened with, not from the radio buttons chosen since.
                 disConnectReader();
                 Common.NLogHelper.Instance().Info("重新初始化接口. sdk_init.0");
                 r101l_api.sdk_init(0, realCallBack);
@@ -486,6 +485,7 @@ namespace R101_UHFDemo
                 // version request and the detail window both address the device through them. For
                 // TCP/IP and RS232 the address stays 0.
                 currentFD = result;
+                currentComMode = ComMode;
                 currentDeviceModel.FD = currentFD;
                 currentDeviceModel.ID = comAddr[0];
                 // The event is cleared before the version request so that a signal left over from
@@ -557,7 +557,7 @@ namespace R101_UHFDemo
             {
                 btnConnectReader.Enabled = false;
                 btnDisConnectReader.Enabled = false;
-                switch (ComMode)
+                switch (currentComMode)
                 {     
                     case 0://RS232/RS485
                         r101l_api.closeComPort(currentFD);//断开连接 
