@@ -27,7 +27,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job23_AutomaticOutputOverTcpFillsTheList()
+        public void AutomaticOutputOverTcpFillsTheList()
         {
             using (var reader = new Reader())
             {
@@ -73,7 +73,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job24_AutomaticModeOverASerialLineClosesTheLinkAndTheWindow()
+        public void AutomaticModeOverASerialLineClosesTheLinkAndTheWindow()
         {
             using (var reader = new Reader(pty: true))
             {

@@ -43,7 +43,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job09_ParametersAreReadOnOpeningAndWithTheGetButton()
+        public void ParametersAreReadOnOpeningAndWithTheGetButton()
         {
             using (var reader = new Reader())
             {
@@ -62,7 +62,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job10_UpdateSendsBasicAndAutomaticParameters()
+        public void UpdateSendsBasicAndAutomaticParameters()
         {
             using (var reader = new Reader())
             {
@@ -84,7 +84,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job11_FactoryResetOnlyAfterConfirmingThenReadsAgain()
+        public void FactoryResetOnlyAfterConfirmingThenReadsAgain()
         {
             using (var reader = new Reader())
             {
@@ -108,7 +108,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job12_InventoryParametersGetAndSet()
+        public void InventoryParametersGetAndSet()
         {
             using (var reader = new Reader())
             {
@@ -130,7 +130,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job13_GpioGetAndSet()
+        public void GpioGetAndSet()
         {
             using (var reader = new Reader())
             {
@@ -154,7 +154,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job14_CanIdAndBaudRateGetAndSet()
+        public void CanIdAndBaudRateGetAndSet()
         {
             using (var reader = new Reader())
             {
@@ -174,7 +174,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job15_FixedFrequencySet()
+        public void FixedFrequencySet()
         {
             using (var reader = new Reader())
             {
@@ -188,7 +188,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job16_SingleInventoryListsEachTag()
+        public void SingleInventoryListsEachTag()
         {
             using (var reader = new Reader())
             {
@@ -203,7 +203,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job17_ContinuousInventoryRunsUntilStopped()
+        public void ContinuousInventoryRunsUntilStopped()
         {
             using (var reader = new Reader())
             {
@@ -226,7 +226,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job18_FilteredInventoryListsOnlyMatchingTags()
+        public void FilteredInventoryListsOnlyMatchingTags()
         {
             using (var reader = new Reader())
             {
@@ -248,7 +248,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job19_ReadTagMemory()
+        public void ReadTagMemory()
         {
             using (var reader = new Reader())
             {
@@ -262,7 +262,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job20_WriteTagMemoryAndTheEpcThatInventoriesSee()
+        public void WriteTagMemoryAndTheEpcThatInventoriesSee()
         {
             using (var reader = new Reader())
             {
@@ -284,7 +284,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job21_LockedBankTakesWritesOnlyWithTheAccessPassword()
+        public void LockedBankTakesWritesOnlyWithTheAccessPassword()
         {
             using (var reader = new Reader())
             {
@@ -316,7 +316,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job22_KilledTagLeavesTheField()
+        public void KilledTagLeavesTheField()
         {
             using (var reader = new Reader())
             {

@@ -35,7 +35,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job05_StartAsksTheModeShowsTheHostAndScansItsSubnet()
+        public void StartAsksTheModeShowsTheHostAndScansItsSubnet()
         {
             var multi = Open(DialogResult.No);
             Assert.True(Ui.Get<RadioButton>(multi, "rdbTCP_IP").Checked);
@@ -63,7 +63,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job06_AddDevicesByAddressOrIdRangeAndClearTheList()
+        public void AddDevicesByAddressOrIdRangeAndClearTheList()
         {
             var multi = Open(DialogResult.No);
             Add(multi, "127.0.0.1", 9000);
@@ -109,7 +109,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job07_ConnectAllOpensEachAddressOnItsOwnPortAndDisconnectAllClosesThem()
+        public void ConnectAllOpensEachAddressOnItsOwnPortAndDisconnectAllClosesThem()
         {
             using (var first = new Reader(host: "127.0.0.1"))
             using (var second = new Reader(host: "127.0.0.2"))
@@ -130,7 +130,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job08_SelectingAConnectedDeviceOpensOneDetailWindow()
+        public void SelectingAConnectedDeviceOpensOneDetailWindow()
         {
             using (var reader = new Reader())
             {

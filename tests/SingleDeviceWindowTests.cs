@@ -15,7 +15,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job01_TcpConnectOpensDetailWindowAndOffersTheAddressAtTheNextStart()
+        public void TcpConnectOpensDetailWindowAndOffersTheAddressAtTheNextStart()
         {
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.ini"));
             using (var reader = new Reader())
@@ -48,7 +48,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job02_Rs485ConnectOverTheSerialLineAddressesTheReader()
+        public void Rs485ConnectOverTheSerialLineAddressesTheReader()
         {
             using (var reader = new Reader(pty: true))
             {
@@ -79,7 +79,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job03_CanToNetworkConnectsOverTheNetwork()
+        public void CanToNetworkConnectsOverTheNetwork()
         {
             using (var reader = new Reader())
             {
@@ -88,7 +88,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job04_DisconnectClosesTheLink()
+        public void DisconnectClosesTheLink()
         {
             using (var reader = new Reader())
             {

@@ -53,7 +53,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job25_BasicParameterCallsChangeTheReader()
+        public void BasicParameterCallsChangeTheReader()
         {
             using (var reader = new Reader())
             {
@@ -76,7 +76,7 @@ namespace R101_UHFDemo.Tests
         }
 
         [Fact]
-        public void Job26_BlockWriteAndEraseChangeTagMemory()
+        public void BlockWriteAndEraseChangeTagMemory()
         {
             using (var reader = new Reader())
             {
