@@ -65,9 +65,8 @@ namespace R101_UHFDemo
                         }
                         else
                         {
-                            int i = 0;
                             // For a successful test, the buffer holds a single native int.
-                            i = (int)Marshal.PtrToStructure(data_IntPtr, typeof(int));
+                            int i = (int)Marshal.PtrToStructure(data_IntPtr, typeof(int));
                             showMessageBox("测试返回值" + i);
                         }
                     }
@@ -242,14 +241,14 @@ namespace R101_UHFDemo
                             // 256, or int.Parse or Marshal.Copy will throw, and the exception is
                             // logged by the outer catch. For example, a value of 4 copies 4 bytes
                             // and keeps the first 8 hex characters.
-                            int length2 = Math.Min(int.Parse(this.txtLengthTagData.Text.Trim()), length);
+                            int copyLength = Math.Min(int.Parse(this.txtLengthTagData.Text.Trim()), length);
                             byte[] data = new byte[256];
-                            Marshal.Copy(data_IntPtr, data, 0, length2);
+                            Marshal.Copy(data_IntPtr, data, 0, copyLength);
                             string str = BccParityUtil.ToHexString2Format(data, "");
 
                             // Each byte renders as two hex characters, so the string is cut to
-                            // length2*2 to drop the zero padding of the 256-byte buffer.
-                            str = str.Substring(0, length2 * 2);
+                            // copyLength*2 to drop the zero padding of the 256-byte buffer.
+                            str = str.Substring(0, copyLength * 2);
                             this.listBox1.Items.Add(str);
                         }
                         else
@@ -377,8 +376,8 @@ namespace R101_UHFDemo
                         }
                         else
                         {
-                            int canId2 = (int)Marshal.PtrToStructure(data_IntPtr, typeof(int));
-                            this.txtCAN_ID.Text = canId2 + "";
+                            int readCanId = (int)Marshal.PtrToStructure(data_IntPtr, typeof(int));
+                            this.txtCAN_ID.Text = readCanId + "";
                         }
                     }
                     //21、获取CAN波特率
@@ -461,9 +460,9 @@ namespace R101_UHFDemo
             int port = 0;
             // Only the values 0 to 4 map to comboBoxBaudRate entries. An out-of-range value aborts
             // the whole display, so none of the fields after this point are refreshed.
-            if (Param.BaudRate < (byte)5)
+            if (Param.BaudRate < 5)
             {
-                this.comboBoxBaudRate.SelectedIndex = (int)Param.BaudRate;
+                this.comboBoxBaudRate.SelectedIndex = Param.BaudRate;
             }
             else
             {
@@ -514,7 +513,7 @@ namespace R101_UHFDemo
 
             // The port is stored big-endian in two bytes. For example, Port1=0x17 and Port2=0x70
             // gives 0x1770 = 6000.
-            port = (int)(Param.Port1 << 8) + Param.Port2;
+            port = (Param.Port1 << 8) + Param.Port2;
             this.txtIpinfo_address.Text = Param.IP1 + "";
             this.txtIpinfo_address.Text += ".";
             this.txtIpinfo_address.Text += Param.IP2 + "";
@@ -540,10 +539,9 @@ namespace R101_UHFDemo
             this.txtIpinfo_gateway.Text += ".";
             this.txtIpinfo_gateway.Text += Param.Gateway4 + "";
 
-            string mac = "";
             // Each MAC byte is formatted as two uppercase hex digits with no separator. For
             // example, 0x0A becomes "0A", giving 12 characters in total.
-            mac = Param.MAC1.ToString("X02");
+            string mac = Param.MAC1.ToString("X02");
             mac += Param.MAC2.ToString("X02");
             mac += Param.MAC3.ToString("X02");
             mac += Param.MAC4.ToString("X02");
@@ -551,7 +549,7 @@ namespace R101_UHFDemo
             mac += Param.MAC6.ToString("X02");
             this.txtIpinfo_mac.Text = mac;
             // Region is used directly as an index into comboBoxRegion.
-            this.comboBoxRegion.SelectedIndex = (int)Param.Region;
+            this.comboBoxRegion.SelectedIndex = Param.Region;
 
             this.combReadDuration.Text = Param.ReadDuration + "";
             this.combReadTimes.Text = Param.ReadTimes + "";
@@ -577,8 +575,7 @@ namespace R101_UHFDemo
                         break;
                     }
             }
-            int num = AutoParam.Reserve5;
-            this.txtLenofList.Text = num + "";
+            this.txtLenofList.Text = AutoParam.Reserve5 + "";
 
             switch (AutoParam.OutputManner)
             {
@@ -622,7 +619,7 @@ namespace R101_UHFDemo
                     }
             }
             // checkBox1 is checked only when Reserve9 equals exactly 1.
-            this.checkBox1.Checked = (AutoParam.Reserve9.ToString().Equals("1") ? true : false);
+            this.checkBox1.Checked = AutoParam.Reserve9.ToString().Equals("1");
             this.textBox1.Text = AutoParam.Reserve10.ToString();
             this.textBox33.Text = AutoParam.Reserve11.ToString();
             switch (AutoParam.Reserve12)
@@ -790,7 +787,7 @@ namespace R101_UHFDemo
 
             // This is the same big-endian two-byte port layout as the basic parameters. It is also
             // cached in AutoPort.
-            int port = (int)(AutoParam.Port1 << 8) + AutoParam.Port2;
+            int port = (AutoParam.Port1 << 8) + AutoParam.Port2;
             this.textBox44.Text = port + "";
             this.AutoPort = port;
         }
@@ -1038,10 +1035,10 @@ namespace R101_UHFDemo
                 return;
             }
 
-            int addr2 = int.Parse(this.txtAddress_Tag_Data.Text.Trim());
-            int len2 = int.Parse(this.txtLength_Tag_Data.Text.Trim());
+            int offset = int.Parse(this.txtAddress_Tag_Data.Text.Trim());
+            int length = int.Parse(this.txtLength_Tag_Data.Text.Trim());
             // The requested match length cannot exceed the number of mask bytes entered.
-            if (len2 > len)
+            if (length > len)
             {
                 this.showMessageBox("【数据长度】应小于等于【被读取数据的字节长度】");
                 this.txtLength_Tag_Data.Focus();
@@ -1064,7 +1061,7 @@ namespace R101_UHFDemo
             this.btnList_Tag_ID.Enabled = false;
             this.btnInventory.Enabled = false;
             this.btnInventoryContinue.Enabled = false;
-            int res = r101l_api.inventorySelectStart(this.currentDeviceModel.FD, len, dataMask, addr2, len2, this.currentDeviceModel.ID);
+            int res = r101l_api.inventorySelectStart(this.currentDeviceModel.FD, len, dataMask, offset, length, this.currentDeviceModel.ID);
 
             if (res != OK)
             {

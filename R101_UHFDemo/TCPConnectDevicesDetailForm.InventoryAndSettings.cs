@@ -391,10 +391,10 @@ namespace R101_UHFDemo
                         this.showMessageBox("请输入Q值");
                         return;
                     }
-                    byte initQ = (byte)0;
+                    byte initQ = 0;
                     try
                     {
-                        initQ = (byte)byte.Parse(this.txtInitQ.Text.Trim());
+                        initQ = byte.Parse(this.txtInitQ.Text.Trim());
                         // byte.Parse already rejects negative numbers and values above 255, so
                         // only the upper bound of 15 matters here.
                         if (initQ < 0 || initQ > 15)
@@ -417,10 +417,10 @@ namespace R101_UHFDemo
                     return;
                 }
 
-                byte session = (byte)0;
+                byte session = 0;
                 try
                 {
-                    session = (byte)byte.Parse(this.txtSession.Text.Trim());
+                    session = byte.Parse(this.txtSession.Text.Trim());
                     if (session < 0 || session > 3)
                     {
                         this.showMessageBox("Session超出范围，应输入0到3的整数");
@@ -784,13 +784,12 @@ namespace R101_UHFDemo
                     }
                     else
                     {
-                        ListViewItem item1 = new ListViewItem();
                         int row = listView1.Items.Count + 1;
-                        ListViewItem item2 = listView1.Items.Add(row + "");
-                        item2.SubItems.Add(id);
-                        item2.SubItems.Add(pEpc.len + "");
-                        item2.SubItems.Add(pEpc.rssi + "");
-                        item2.SubItems.Add(pEpc.count + "");
+                        ListViewItem item = listView1.Items.Add(row + "");
+                        item.SubItems.Add(id);
+                        item.SubItems.Add(pEpc.len + "");
+                        item.SubItems.Add(pEpc.rssi + "");
+                        item.SubItems.Add(pEpc.count + "");
                         listID.Add(id);
                         listEPC.Add(pEpc);
                     }
@@ -1074,10 +1073,9 @@ namespace R101_UHFDemo
                                 int indexID = this.listAutoID.IndexOf(id);
                                 if (indexID < 0)
                                 {
-                                    ListViewItem item1 = new ListViewItem();
                                     int row = this.listViewAutoOutput.Items.Count + 1;
-                                    ListViewItem item2 = this.listViewAutoOutput.Items.Add(row + "");
-                                    item2.SubItems.Add(id);
+                                    ListViewItem item = this.listViewAutoOutput.Items.Add(row + "");
+                                    item.SubItems.Add(id);
                                     listAutoID.Add(id);
                                 }
                             }
@@ -1102,11 +1100,10 @@ namespace R101_UHFDemo
                         break;
                     }
                     //寻找除开第一个#之前的不满足的数据
-                    char[] chArray = new char[] { '#' };
                     // nextIndex is the '#' that closes the frame. -1 means the frame is still
                     // incomplete. In that case str stays empty and the method returns below, which
                     // drops the partial tail rather than keeping it.
-                    int nextIndex = responseStr.IndexOfAny(chArray, index + 1);
+                    int nextIndex = responseStr.IndexOfAny(new char[] { '#' }, index + 1);
                     string str = "";
                     if (responseStr.Length > 0)
                     {
@@ -1129,27 +1126,25 @@ namespace R101_UHFDemo
                     {
                         return;
                     }
-                    string[] chArray2 = new string[] { "#" };
-
-                    foreach (string str2 in str.Split(chArray2, StringSplitOptions.RemoveEmptyEntries))
+                    foreach (string frame in str.Split(new string[] { "#" }, StringSplitOptions.RemoveEmptyEntries))
                     {
-                        if (!str2.Contains(","))
+                        if (!frame.Contains(","))
                         {
                             continue;
                         }
                         //获取的数据已经将#去除
-                        string[] strArray3 = str2.Split(new char[] { ',' });
+                        string[] fields = frame.Split(new char[] { ',' });
                         //参数列表不够的属于不满足的数据
-                        if (strArray3.Length < 6)
+                        if (fields.Length < 6)
                         {
                             continue;
                         }
 
-                        string rssi = strArray3[3];
+                        string rssi = fields[3];
                         // int.Parse throws on a non-numeric length. That exception aborts the
                         // whole remaining buffer through the outer catch, which only logs it.
-                        int len = int.Parse(strArray3[4]);
-                        string id = strArray3[5];
+                        int len = int.Parse(fields[4]);
+                        string id = fields[5];
                         //按指定长度截取标签ID
                         if (!string.IsNullOrEmpty(id) && id.Length > (len * 2))
                         {
@@ -1165,18 +1160,17 @@ namespace R101_UHFDemo
                             // Accumulates the reported read count onto the one already shown for
                             // this tag. The cell text must stay a plain integer for
                             // Convert.ToInt32.
-                            int count = Convert.ToInt32(this.listViewAutoOutput.Items[index2].SubItems[4].Text) + Convert.ToInt32(strArray3[0]);
+                            int count = Convert.ToInt32(this.listViewAutoOutput.Items[index2].SubItems[4].Text) + Convert.ToInt32(fields[0]);
                             this.listViewAutoOutput.Items[index2].SubItems[4].Text = count + "";
                         }
                         else
                         {
-                            ListViewItem item1 = new ListViewItem();
                             int row = this.listViewAutoOutput.Items.Count + 1;
-                            ListViewItem item2 = this.listViewAutoOutput.Items.Add(row + "");
-                            item2.SubItems.Add(id);
-                            item2.SubItems.Add(len + "");
-                            item2.SubItems.Add(rssi + "");
-                            item2.SubItems.Add(strArray3[0]);
+                            ListViewItem item = this.listViewAutoOutput.Items.Add(row + "");
+                            item.SubItems.Add(id);
+                            item.SubItems.Add(len + "");
+                            item.SubItems.Add(rssi + "");
+                            item.SubItems.Add(fields[0]);
                             listAutoID.Add(id);
                         }
                     }
@@ -1224,8 +1218,7 @@ namespace R101_UHFDemo
             {
                 // Only TCP mode sends the stop command. isTurnOnAuto stays true when the device
                 // rejects the stop.
-                int res = 0;
-                res = r101l_api.turnOnAutoMode(this.currentDeviceModel.FD, false, RS485Address);
+                int res = r101l_api.turnOnAutoMode(this.currentDeviceModel.FD, false, RS485Address);
                 if (res == 0)
                 {
                     this.isTurnOnAuto = false;

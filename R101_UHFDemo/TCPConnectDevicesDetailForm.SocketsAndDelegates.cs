@@ -1,6 +1,5 @@
 #pragma warning disable IDE1006
 #pragma warning disable S125
-#pragma warning disable IDE1006
 #pragma warning disable S4487
 using System.Collections.Generic;
 using System.Drawing;
@@ -20,8 +19,8 @@ namespace R101_UHFDemo
         /// </summary>
         static Socket SocketWatch = null;
         /// <summary>
-        /// Static client map shared across form instances; string keys must be unique, so a
-        /// duplicate key makes Add throw.
+        /// Static client map shared across form instances, keyed by each client's remote
+        /// "address:port"; a client from the same endpoint replaces the earlier entry.
         /// </summary>
         static Dictionary<string, Socket> ClientConnectionItems = new Dictionary<string, Socket>();
 

@@ -295,13 +295,13 @@ namespace R101_UHFDemo
             int len = int.Parse(txtLengthTagData.Text.Trim());
             // The length check above uses the untrimmed text, but the trimmed text is what gets
             // converted to bytes.
-            string temp2 = txtWrittenData.Text.Trim();
+            string writtenData = txtWrittenData.Text.Trim();
             byte[] data = null;
             try
             {
                 // A conversion failure in strToHexByte is reported as a format error and nothing
                 // is sent.
-                data = BccParityUtil.strToHexByte(temp2);
+                data = BccParityUtil.strToHexByte(writtenData);
             }
             catch (Exception ex)
             {
@@ -516,17 +516,15 @@ namespace R101_UHFDemo
 
             // 基本参数
             int net_port;
-            string[] temp2 = new string[4];
+            string[] parts = new string[4];
 
             byte[] Reader_IP = new byte[4];
             byte[] Reader_Mask = new byte[4];
             byte[] Reader_Gateway = new byte[4];
             byte[] Reader_MAC = new byte[6];
             string mac1 = "";
-            tagReaderBasicParam tagReaderBasicParam;
-            tagReaderBasicParam = new tagReaderBasicParam();
-            tagReaderAutoParam tagReaderAutoParam;
-            tagReaderAutoParam = new tagReaderAutoParam();
+            tagReaderBasicParam tagReaderBasicParam = new tagReaderBasicParam();
+            tagReaderAutoParam tagReaderAutoParam = new tagReaderAutoParam();
 
             // Convert.ToUInt16 takes the ports 0 to 65535. They are split into two bytes further
             // down.
@@ -534,20 +532,20 @@ namespace R101_UHFDemo
 
             // Each address field must hold four dot-separated decimal parts from 0 to 255. Fewer
             // parts give an index error, and values above 255 overflow Convert.ToByte.
-            temp2 = txtIpinfo_address.Text.Split('.');
+            parts = txtIpinfo_address.Text.Split('.');
             for (k = 0; k < 4; k++)
             {
-                Reader_IP[k] = Convert.ToByte(temp2[k]);
+                Reader_IP[k] = Convert.ToByte(parts[k]);
             }
-            temp2 = txtIpinfo_mask.Text.Split('.');
+            parts = txtIpinfo_mask.Text.Split('.');
             for (k = 0; k < 4; k++)
             {
-                Reader_Mask[k] = Convert.ToByte(temp2[k]);
+                Reader_Mask[k] = Convert.ToByte(parts[k]);
             }
-            temp2 = txtIpinfo_gateway.Text.Split('.');
+            parts = txtIpinfo_gateway.Text.Split('.');
             for (k = 0; k < 4; k++)
             {
-                Reader_Gateway[k] = Convert.ToByte(temp2[k]);
+                Reader_Gateway[k] = Convert.ToByte(parts[k]);
             }
             // The MAC text must be 12 hex digits without separators. Part k uses characters 2k and
             // 2k+1, so "A1B2C3D4E5F6" gives 0xA1 for the first byte and 0xF6 for the last.
@@ -772,8 +770,8 @@ namespace R101_UHFDemo
 
             int InterfaceType = 0;
             int WiegandMode = 0;
-            int WookMode = 0;
-            int inventory_power = 0;
+            int AutoMode = 0;
+            int lenOfList = 0;
             int ExampleCount = 0;
             int FilterType = 0;
             int PhaseValue = 0;
@@ -810,11 +808,11 @@ namespace R101_UHFDemo
             }
             if (radioButton_AutoMode_continue.Checked == true)
             {
-                WookMode = 0;
+                AutoMode = 0;
             }
             if (radioButton_AutoMode_trriger.Checked == true)
             {
-                WookMode = 1;
+                AutoMode = 1;
             }
 
             // ExampleCount is always 0 here, so Reserve2 is always 0.
@@ -825,7 +823,7 @@ namespace R101_UHFDemo
             {
                 txtLenofList.Text = "255";
             }
-            inventory_power = Convert.ToByte(txtLenofList.Text);
+            lenOfList = Convert.ToByte(txtLenofList.Text);
 
             // textBox1 is clamped the same way and is later sent as Reserve10.
             if (Convert.ToInt32(textBox1.Text) > 255)
@@ -879,7 +877,7 @@ namespace R101_UHFDemo
 
             
 
-            tagReaderAutoParam.AutoMode = (byte)WookMode;
+            tagReaderAutoParam.AutoMode = (byte)AutoMode;
             tagReaderAutoParam.Reserve2 = (byte)(ExampleCount >> 8);
 
             // These reassign basic-parameter fields after setBasicParam has already been called,
@@ -890,7 +888,7 @@ namespace R101_UHFDemo
             if (combReadTimes.Text.Trim().Length > 0)
                 tagReaderBasicParam.ReadTimes = Byte.Parse(this.combReadTimes.Text.Trim());
             
-            tagReaderAutoParam.Reserve5 = (byte)inventory_power;
+            tagReaderAutoParam.Reserve5 = (byte)lenOfList;
             tagReaderAutoParam.OutInterface = (byte)InterfaceType;
             tagReaderAutoParam.OutputManner = (byte)WiegandMode;
             // Report_Interval, Reserve11 and Reserve26 come from unchecked text, and values
@@ -910,11 +908,11 @@ namespace R101_UHFDemo
             // low 16 bits are sent.
             net_port = Convert.ToInt32(this.textBox44.Text);
             // The host IP needs four dot-separated parts; each goes through Convert.ToByte.
-            temp2 = this.textBox43.Text.Split('.');
-            tagReaderAutoParam.HostIP1 = Convert.ToByte(temp2[0]);
-            tagReaderAutoParam.HostIP2 = Convert.ToByte(temp2[1]);
-            tagReaderAutoParam.HostIP3 = Convert.ToByte(temp2[2]);
-            tagReaderAutoParam.HostIP4 = Convert.ToByte(temp2[3]);
+            parts = this.textBox43.Text.Split('.');
+            tagReaderAutoParam.HostIP1 = Convert.ToByte(parts[0]);
+            tagReaderAutoParam.HostIP2 = Convert.ToByte(parts[1]);
+            tagReaderAutoParam.HostIP3 = Convert.ToByte(parts[2]);
+            tagReaderAutoParam.HostIP4 = Convert.ToByte(parts[3]);
             tagReaderAutoParam.Port1 = (byte)((net_port >> 8) & 0xFF);
             tagReaderAutoParam.Port2 = (byte)(net_port & 0xFF);
             // AutoPort keeps the host port locally for automatic reporting, even if setAutoParam
