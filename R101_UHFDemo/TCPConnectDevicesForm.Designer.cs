@@ -408,7 +408,7 @@ namespace R101_UHFDemo
             this.Text = "R101_UHF_";
             this.Activated += new System.EventHandler(this.TCPConnectDevicesForm_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TCPConnectDevicesForm_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.TCPConnectDevicesForm_Load);
             this.tabControl1.ResumeLayout(false);
             this.tabPage5.ResumeLayout(false);
             this.tabPage5.PerformLayout();

@@ -193,12 +193,12 @@ namespace R101_UHFDemo
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void TCPConnectDevicesForm_Load(object sender, EventArgs e)
         {
 
             LanguageHelper.InitLanguage(this);
 
-            Common.NLogHelper.Instance().Error("TCPConnectDevicesForm.Form1_Load：开始 At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            Common.NLogHelper.Instance().Error("TCPConnectDevicesForm.TCPConnectDevicesForm_Load：开始 At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             refreshFormText("");
             RefreshIPList();
             txtReaderPort.Text = "";
@@ -648,13 +648,12 @@ namespace R101_UHFDemo
             }
         }
 
-        private static uint ConvertToUInt(string ip1)
+        private static uint ConvertToUInt(string ip)
         {
             // 先把ip分割
-            string[] temp = ip1.Split('.');
+            string[] temp = ip.Split('.');
             // 装换成2进制
-            uint i = (uint.Parse(temp[0]) << 24 | uint.Parse(temp[1]) << 16 | uint.Parse(temp[2]) << 8 | uint.Parse(temp[3]));
-            return i;
+            return uint.Parse(temp[0]) << 24 | uint.Parse(temp[1]) << 16 | uint.Parse(temp[2]) << 8 | uint.Parse(temp[3]);
         }
 
         private void addColumn_list()

@@ -293,7 +293,7 @@ namespace R101_UHFDemo
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "R101_UHF_";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TCPConnectSingleDeviceForm_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.TCPConnectSingleDeviceForm_Load);
             this.tabControl1.ResumeLayout(false);
             this.tabPage5.ResumeLayout(false);
             this.tabPage5.PerformLayout();

@@ -158,11 +158,11 @@ namespace R101_UHFDemo
         public int count_test = 0;
         public int ReaderPort = 100;
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void TCPConnectSingleDeviceForm_Load(object sender, EventArgs e)
         {
             LanguageHelper.InitLanguage(this);
             this.Show();
-            Common.NLogHelper.Instance().Error("TCPConnectSingleDeviceForm.Form1_Load：开始 At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            Common.NLogHelper.Instance().Error("TCPConnectSingleDeviceForm.TCPConnectSingleDeviceForm_Load：开始 At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             refreshFormText();
 
             // The delegate is stored in a field so it stays referenced for as long as the form
