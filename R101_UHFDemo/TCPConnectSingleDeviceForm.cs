@@ -275,7 +275,7 @@ namespace R101_UHFDemo
             // This is the only place autoResetEvent_Connect is set. A version reply whose firmware
             // and hardware bytes are all zero does not count as a connection, so ConnectReader
             // still times out on it.
-            if (cmd == 0x01 && err_code == 0)
+            if (cmd == Cmd.GET_VERSION_CMD && err_code == 0)
             {
                 version_s readerVersion = IntPtrToStruct<version_s>(data_IntPtr);
                 if (readerVersion.firmVer[0] == 0 && readerVersion.firmVer[1] == 0 && readerVersion.firmVer[2] == 0 && readerVersion.hardVer[0] == 0 && readerVersion.hardVer[1] == 0 && readerVersion.hardVer[2] == 0)
