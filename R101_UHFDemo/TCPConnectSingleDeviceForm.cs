@@ -314,9 +314,9 @@ namespace R101_UHFDemo
                 CommonHelper.HideTip();
                 if (result)
                 {
-                    int index = 0;
+                    int device_type = 0;
                     Common.NLogHelper.Instance().Info("TCPConnectSingleDeviceForm.打开明细界面TCPConnectDevicesDetailForm");
-                    TCPConnectDevicesDetailForm devicesForm = new TCPConnectDevicesDetailForm(currentDeviceModel, index, true);
+                    TCPConnectDevicesDetailForm devicesForm = new TCPConnectDevicesDetailForm(currentDeviceModel, device_type, true);
                     devicesForm.FormBorderStyle = FormBorderStyle.FixedDialog;
                     devicesForm.StartPosition = FormStartPosition.CenterParent;
                     devicesForm.ComMode = this.ComMode;  // 0：Serial - 1：TCP
